@@ -13,7 +13,7 @@ namespace Nao64
             Console.Write(@"Input your flag > ");
             var input = Console.ReadLine();
 
-            Console.WriteLine($@"Encoded : {System.Security.Cryptography.Nao64.Encode(input)}");
+            Console.WriteLine($@"Encoded : {System.Security.Cryptography.Nao64.Encode(input ?? "")}");
 
             if (System.Security.Cryptography.Nao64.Encode(input ?? "").Equals(@"友利奈緒は尊い！"))
             {
