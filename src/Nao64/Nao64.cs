@@ -12,34 +12,34 @@ namespace System.Security.Cryptography
             foreach (var t in str)
             {
                 var tmp = Convert.ToString(Convert.ToInt32(t), 16);
-                var h = Convert.ToString(Convert.ToInt32(tmp[1].ToString(), 16), 2);
-                var l = Convert.ToString(Convert.ToInt32(tmp[0].ToString(), 16), 2);
-                switch (h.Length % 4)
+                var low = Convert.ToString(Convert.ToInt32(tmp[1].ToString(), 16), 2);
+                var high = Convert.ToString(Convert.ToInt32(tmp[0].ToString(), 16), 2);
+                switch (low.Length % 4)
                 {
                     case 1:
-                        h = "000" + h;
+                        low = "000" + low;
                         break;
                     case 2:
-                        h = "00" + h;
+                        low = "00" + low;
                         break;
                     case 3:
-                        h = "0" + h;
+                        low = "0" + low;
                         break;
                 }
-                switch (l.Length % 4)
+                switch (high.Length % 4)
                 {
                     case 1:
-                        l = "000" + l;
+                        high = "000" + high;
                         break;
                     case 2:
-                        l = "00" + l;
+                        high = "00" + high;
                         break;
                     case 3:
-                        l = "0" + l;
+                        high = "0" + high;
                         break;
                 }
 
-                sBinary = sBinary + l + h;
+                sBinary = sBinary + high + low;
             }
             switch (sBinary.Length % 6)
             {
